@@ -15,12 +15,12 @@ public class NotificationPlugin
     }
 
     /// <summary>
-    /// Android is a no-op here too. The log text is spelled as it is in the code.
+    /// Android is a no-op here too.
     /// </summary>
     public static void CancelNotifications() {
         if (Application.platform == RuntimePlatform.Android) {
         } else {
-            Debug.Log("[NotificationPlugin] cancelTotifications");
+            Debug.Log("[NotificationPlugin] cancelNotifications");
         }
     }
 }
