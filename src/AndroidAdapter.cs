@@ -56,7 +56,7 @@ public class AndroidAdapter
         if (jo != null) {
             // The leaderboard name is mapped to its id, and the score is sent as a string: 1500
             // becomes "1500".
-            jo.Call("OpenFeintPlugin_reportScore", GetLeaderboardID(id), value + string.Empty);
+            jo.Call("OpenFeintPlugin_reportScore", GetLeaderboardID(id), value.ToString());
         }
     }
     public static void OpenFeintPlugin_openAchievements() {
